@@ -1,0 +1,6 @@
+namespace SolvoLin.DocuStruct.Core.Messaging;
+
+/// <summary>
+/// Abstract base record for event messages
+/// </summary>
+public abstract record EventMessage;

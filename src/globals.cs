@@ -1,0 +1,2 @@
+global using static SolvoLin.DocuStruct.Core.Common.KnownServiceProviders;
+global using Console = System.Console;
