@@ -17,6 +17,12 @@ public partial class AppRoot : Core.Common.BasePage<IAppRootViewModel>, IAppRoot
 	/// <param name="viewModel">The shell view model used to drive the page content.</param>
 	public AppRoot(IAppRootViewModel viewModel) : base(viewModel) => InitializeComponent();
 
+	/// <summary>
+	/// For the XAML compiler and viewer only: no view model feeds the bindings.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+	public AppRoot() : base(default!) => InitializeComponent();
+
 	/// <inheritdoc />
 	protected override async void OnLoaded(RoutedEventArgs e)
 	{

@@ -93,7 +93,7 @@ public partial class AppWindow : Window, IRecipient<ErrorEventMessage>
 	/// </summary>
 	/// <param name="message">The message content to be shown in the message box. Cannot be null.</param>
 	/// <returns>A task that represents the asynchronous operation.</returns>
-	private Task<UserRequestResponse?> OpenMessageDialog(UserFeedbackRequestMessage message) =>
+	private Task<UserRequestResponse> OpenMessageDialog(UserFeedbackRequestMessage message) =>
 		_dialogService.OpenMessageBoxDialog(this, message.Title, message.Message, message.RequestType, message.ResponseOptions, message.Link);
 
 	/// <summary>

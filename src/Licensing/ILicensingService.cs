@@ -2,7 +2,7 @@
  * Exposes the current License and raises change notifications for bindings.
  */
 using System.ComponentModel;
-using SolvoLin.DocuStruct.Core.Common;
+using License = SolvoLin.DocuStruct.Core.Common.License;
 
 namespace SolvoLin.DocuStruct.Licensing;
 

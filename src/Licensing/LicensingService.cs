@@ -83,7 +83,7 @@ public partial class LicensingService : ObservableRecipient, ILicensingService,
 				CurrentLicense = License.NotConfigured();
 
 				LogDeletingLease();
-				await _filesystemService.DeleteLeaseAsync(_leaseFilePath);
+				await _filesystemService.DeleteLeaseAsync(_leaseFilePath, CancellationToken.None);
 			}
 			else if(message.OldValue.LicenseSettings.Key != message.NewValue.LicenseSettings.Key)
 			{

@@ -4,7 +4,6 @@
  */
 using System;
 using AngleSharp.Common;
-using SolvoLin.DocuStruct.Core.Data.DocuWorks.SearchableData;
 using System.Diagnostics.CodeAnalysis;
 
 namespace SolvoLin.DocuStruct.Main;

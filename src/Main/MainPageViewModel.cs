@@ -188,7 +188,8 @@ public partial class MainPageViewModel
 		await Messenger.Send(new UserNotificationMessage(
 			"Document Generated",
 			$"Document successfully generated:{Environment.NewLine}{saveAsResponse.File.Name}",
-			notificationLink: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(folder), $"Open Folder ({folder.Path.LocalPath})"))
+			UserNotificationType.Success,
+			link: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(folder), $"Open Folder ({folder.Path.LocalPath})"))
 		);
 	}
 
@@ -230,7 +231,9 @@ public partial class MainPageViewModel
 
 		UserRequestResponse response = await Messenger.Send(new UserFeedbackRequestMessage(
 			$"Create Workspace for Job {SelectedJob.JobNumber}", 
-			$"This operation will create the folder structure for Job {SelectedJob.JobNumber} at the following location:{Environment.NewLine}{Environment.NewLine}  - {workspacePathForJob}{Environment.NewLine}{Environment.NewLine}Existing folders and files in this location will be unaffected."));
+			$"This operation will create the folder structure for Job {SelectedJob.JobNumber} at the following location:{Environment.NewLine}{Environment.NewLine}  - {workspacePathForJob}{Environment.NewLine}{Environment.NewLine}Existing folders and files in this location will be unaffected.",
+			UserNotificationType.Question,
+			UserRequestResponseOptions.OkCancel));
 
 		// Only Cancel aborts. Any other response goes on to create the folders.
 		if (response is UserRequestResponse.Cancel)
@@ -248,7 +251,8 @@ public partial class MainPageViewModel
 		await Messenger.Send(new UserNotificationMessage(
 			$"Workspace created for Job {SelectedJob.JobNumber}",
 			$"Workspace successfully created!",
-			notificationLink: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(createdWorkspaceFolder), $"Open Folder ({createdWorkspaceFolder.Path.LocalPath})"))
+			UserNotificationType.Success,
+			link: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(createdWorkspaceFolder), $"Open Folder ({createdWorkspaceFolder.Path.LocalPath})"))
 		);
 	}
 
@@ -268,7 +272,9 @@ public partial class MainPageViewModel
 
 		UserRequestResponse response = await Messenger.Send(new UserFeedbackRequestMessage(
 			$"Create Workspaces for all Jobs",
-			$"This operation will create the folder structure for all {jobCount} Jobs across {clientCount} Clients in the following location:{Environment.NewLine}{Environment.NewLine}  - {workspaceRoot}{Environment.NewLine}{Environment.NewLine}Existing folders and files in this location will be unaffected."));
+			$"This operation will create the folder structure for all {jobCount} Jobs across {clientCount} Clients in the following location:{Environment.NewLine}{Environment.NewLine}  - {workspaceRoot}{Environment.NewLine}{Environment.NewLine}Existing folders and files in this location will be unaffected.",
+			UserNotificationType.Question,
+			UserRequestResponseOptions.OkCancel));
 
 		if (response is UserRequestResponse.Cancel)
 			return;
@@ -283,7 +289,8 @@ public partial class MainPageViewModel
 		await Messenger.Send(new UserNotificationMessage(
 			$"Workspaces created for all Jobs!",
 			$"Workspaces successfully created!",
-			notificationLink: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(createdWorkspaceDetails.WorkspaceRootFolder), $"Open Folder ({createdWorkspaceDetails.WorkspaceRootFolder.Path.LocalPath})"))
+			UserNotificationType.Success,
+			link: new NotificationMessageLink(async () => await _launcher.LaunchFileAsync(createdWorkspaceDetails.WorkspaceRootFolder), $"Open Folder ({createdWorkspaceDetails.WorkspaceRootFolder.Path.LocalPath})"))
 		);
 	}
 

@@ -13,6 +13,7 @@ using Avalonia.Media.Imaging;
 
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
+using CommunityToolkit.Mvvm.Messaging.Messages;
 
 using SolvoLin.DocuStruct.Core.Common;
 using SolvoLin.DocuStruct.Core.Helpers;
@@ -104,7 +105,7 @@ public partial class StatusBarViewModel : BaseViewModel, IStatusBarViewModel, IR
 	{
 		// Any other outcome returns without touching LastSync or LastSyncIcon, so the display
 		// keeps the previous successful sync.
-		if (message.Outcome == JobCompletionStatus.Success)
+		if (message.Outcome == Outcome.Succeeded)
 		{
 			// SyncTime is converted to local time and formatted with the current culture's short
 			// date and time pattern "g". A null SyncTime sets LastSync to null rather than leaving

@@ -15,4 +15,10 @@ public partial class WelcomePage : BasePage<IWelcomePageViewModel>, IWelcomePage
 	/// </summary>
 	public WelcomePage(IWelcomePageViewModel viewModel)
 		: base(viewModel) => InitializeComponent();
+
+	/// <summary>
+	/// For the XAML compiler and viewer only: no view model feeds the bindings.
+	/// </summary>
+	[System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+	public WelcomePage() : base(default!) => InitializeComponent();
 }

@@ -19,7 +19,7 @@ namespace SolvoLin.DocuStruct.Application.Welcome;
 /// <summary>
 /// Provides a view-model for <see cref="WelcomeView"/>.
 /// </summary>
-public partial class WelcomePageViewModel : BaseViewModel, IWelcomePageViewModel
+public partial class WelcomePageViewModel : BaseViewModel, IWelcomePageViewModel, IRecipient<PropertyChangedMessage<License>>
 {
 	private readonly ILauncher _launcher;
 	private readonly IFilesystemService _filesystemService;

@@ -4,9 +4,7 @@
  */
 namespace SolvoLin.DocuStruct.Core.Common;
 
-public interface IApp
+public partial interface IApp
 {
 	public IServiceProvider Container { get; }
-
-	public CancellationToken? AppCancellationToken { get; }
 }

@@ -10,7 +10,7 @@ namespace SolvoLin.DocuStruct.Core.Common;
 /// <summary>
 /// Represents the base abstraction for the application.
 /// </summary>
-public interface IApp
+public partial interface IApp
 {
 	/// <summary>
 	/// Global multi-purpose cancellation token source

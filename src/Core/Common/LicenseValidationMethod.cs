@@ -23,5 +23,15 @@ public enum LicenseValidationMethod
 	/// <summary>
 	/// Validation has not yet been performed.
 	/// </summary>
-	NotValidated
+	NotValidated,
+
+	/// <summary>
+	/// Validation was performed online against the licence gateway.
+	/// </summary>
+	Online,
+
+	/// <summary>
+	/// Validation was performed with the stored signed lease.
+	/// </summary>
+	OfflineLease,
 }

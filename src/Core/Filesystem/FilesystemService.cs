@@ -48,6 +48,9 @@ public partial class FilesystemService : IFilesystemService
 	/// </summary>
 	public string AppCachePath => Path.Combine(_velopackLocator.IsPortable ? AppSettingsPath : _velopackLocator.RootAppDir, "Cache");
 
+	public string GetConfigPath<T>()
+		where T : IConfig<T> => Path.Combine(AppSettingsPath, T.Path, T.Filename);
+
 	public async Task WriteConfigAsync<T>(T config, CancellationToken cancellationToken)
 		where T : IConfig<T>
 	{

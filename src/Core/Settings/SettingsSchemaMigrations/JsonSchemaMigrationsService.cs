@@ -43,6 +43,13 @@ public class JsonSchemaMigrationsService : IJsonSchemaMigrationsService
 	}
 
 	/// <summary>
+	/// Applies the JSON schema migrations of <typeparamref name="T"/>'s migration namespace to its
+	/// config file.
+	/// </summary>
+	public void Migrate<T>()
+		where T : IConfig<T> => Migrate<T>(T.MigrationNamespace, _filesystemService.GetConfigPath<T>());
+
+	/// <summary>
 	/// Applies JSON schema migrations to the specified file.
 	/// </summary>
 	/// <typeparam name="T">The target type for migration context.</typeparam>

@@ -13,7 +13,7 @@ using JsonMigrations.Interfaces;
 
 using ktsu.Extensions;
 
-using Core.JobSync;
+using JobSync.Providers.Roll;
 
 /// <summary>
 /// Adds the job sync provider for legacy configurations, defaulting to the RollHQ provider base name.

@@ -125,10 +125,10 @@ namespace SolvoLin.DocuStruct.JobSync.Providers.Roll
 			// name or value are skipped. A checkbox value is a JSON string array such as ["A","B"]
 			// and becomes "A" and "B" on separate lines. Two fields with the same name on one
 			// project make ToDictionary throw.
-			return companies.Data
+			return companies
 				.DataAsNotNull()
 				.GroupJoin(
-					projects.Data.DataAsNotNull(),
+					projects.DataAsNotNull(),
 					c => c.CompanyId,
 					p => p.CompanyId,
 					(c, p) => new Client(
@@ -146,15 +146,15 @@ namespace SolvoLin.DocuStruct.JobSync.Providers.Roll
 							x.ProjectTitle!,
 							x.ProjectJobNumber!,
 							x.ProjectDescription,
-							[.. x.CustomFieldData!
+							x.CustomFieldData!
 							.Join(
-								customFields.Data.DataAsNotNull(),
+								customFields.DataAsNotNull(),
 								d => d.CustomFieldMapId!,
 								f => f.Id!,
 								(d, f) => new
 								{
 									Name = f.Name!,
-									f.Type!,
+									Type = f.Type!,
 									Data = d.Data!
 								}
 							)
@@ -168,7 +168,7 @@ namespace SolvoLin.DocuStruct.JobSync.Providers.Roll
 										JsonSerializer.Deserialize<string[]>(j.Data))
 									: j.Data
 							})
-							.ToDictionary(m => m.Name, o => o.Data)]
+							.ToDictionary(m => m.Name, o => o.Data)
 						))]
 					)
 				)

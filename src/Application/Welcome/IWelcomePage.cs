@@ -1,0 +1,6 @@
+/*
+ * The Welcome page view.
+ */
+namespace SolvoLin.DocuStruct.Application.Welcome;
+
+public interface IWelcomePage;

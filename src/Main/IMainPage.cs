@@ -1,0 +1,6 @@
+/*
+ * The Main page view.
+ */
+namespace SolvoLin.DocuStruct.Main;
+
+public interface IMainPage;
