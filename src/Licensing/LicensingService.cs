@@ -42,9 +42,10 @@ public partial class LicensingService : ObservableRecipient, ILicensingService,
 	private readonly string _licenseDenied = "license_denied";
 	/// <summary>
 	/// The trailing slash makes the relative "leases" path resolve under this base address instead
-	/// of replacing its last segment.
+	/// of replacing its last segment. The LICENSE_GATEWAY_URI environment variable points it
+	/// elsewhere, such as a gateway on this machine.
 	/// </summary>
-	private readonly Uri _validationGatewayUri = new("https://license.example/v1/");
+	private readonly Uri _validationGatewayUri = new(Environment.GetEnvironmentVariable("LICENSE_GATEWAY_URI") ?? "https://license.example/v1/");
 
 	public LicensingService(
 		IMessenger messenger,
