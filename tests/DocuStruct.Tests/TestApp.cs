@@ -1,6 +1,13 @@
 using Avalonia;
 using Avalonia.Headless;
+using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
+using SolvoLin.DocuStruct.Core.Helpers;
+using SolvoLin.DocuStruct.Core.Settings;
+using SolvoLin.DocuStruct.JobSync;
+using SolvoLin.DocuStruct.Licensing;
+using SolvoLin.DocuStruct.TemplateManagement;
+using SolvoLin.DocuStruct.WorkspaceManagement;
 using SolvoLin.DocuStruct.Core.Filesystem;
 
 namespace SolvoLin.DocuStruct.Tests;
@@ -30,4 +37,38 @@ public static class TestApp
 	public static Task Run(Func<Task> test) => _session.Value.Dispatch(async () => { await test(); return 0; }, CancellationToken.None);
 
 	public static T Get<T>() where T : notnull => Container.GetRequiredService<T>();
+
+	/// <summary>
+	/// A container built as App builds it, with the given handler for the program's HTTP calls and
+	/// a messenger of its own.
+	/// </summary>
+	public static ServiceProvider NewContainer(HttpMessageHandler handler)
+	{
+		var services = new ServiceCollection();
+		services.AddServices();
+		services.AddServiceProviders();
+		services.AddDocumentProviders();
+		services.AddViewModels();
+		services.AddViews();
+		services.AddSingleton(handler);
+		var container = services.BuildServiceProvider();
+		// As App's ServiceWarmup does, these are built before anything else.
+		container.GetRequiredService<ILicensingService>();
+		container.GetRequiredService<ISettingsService>();
+		container.GetRequiredService<ITemplateManagementService>();
+		container.GetRequiredService<IJobSyncService>();
+		container.GetRequiredService<IWorkspaceManagerService>();
+		return container;
+	}
+
+	/// <summary>
+	/// Writes settings.json and loads it through the container's settings service, as start-up does.
+	/// </summary>
+	public static async Task LoadSettings(IServiceProvider container, AppSettings settings)
+	{
+		Directory.CreateDirectory(SettingsPath);
+		File.WriteAllText(Path.Combine(SettingsPath, AppSettings.Filename), JsonSerializer.Serialize(settings));
+		var result = await container.GetRequiredService<ISettingsService>().LoadAppSettingsAsync(CancellationToken.None);
+		Assert.True(result.Succeeded, result.Message);
+	}
 }

@@ -38,8 +38,9 @@ namespace SolvoLin.DocuStruct.JobSync.Providers.Roll
 		/// <inheritdoc />
 		public string Icon => "rollhq.png";
 
-		// URL for Roll HQ API GraphQL endpoint
-		private readonly Uri _rollApiUri = new("https://api.rollhq.com/graphql/");
+		// URL for Roll HQ API GraphQL endpoint; the ROLL_API_URI environment variable points it
+		// elsewhere, such as a server on this machine.
+		private readonly Uri _rollApiUri = new(Environment.GetEnvironmentVariable("ROLL_API_URI") ?? "https://api.rollhq.com/graphql/");
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="RollHQJobSyncProvider"/> class.
