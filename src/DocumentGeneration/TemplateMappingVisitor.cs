@@ -14,9 +14,13 @@ using Ganss.Xss;
 namespace SolvoLin.DocuStruct.DocumentGeneration;
 
 /// <inheritdoc/>
-public partial class TemplateMappingVisitor(AppSettings appSettings, IHtmlSanitizer htmlSanitizer) : ITemplateMappingVisitor
+public partial class TemplateMappingVisitor(ISettingsService settingsService, IHtmlSanitizer htmlSanitizer) : ITemplateMappingVisitor
 {
-	private readonly AppSettings _appSettings = appSettings;
+	/// <summary>
+	/// The settings are read at each visit, so a date format loaded after this visitor was built is
+	/// used.
+	/// </summary>
+	private readonly ISettingsService _settingsService = settingsService;
 	private readonly IHtmlSanitizer _htmlSanitizer = htmlSanitizer;
 
 	/// <summary>
@@ -58,7 +62,7 @@ public partial class TemplateMappingVisitor(AppSettings appSettings, IHtmlSaniti
 
 	/// <inheritdoc/>
 	public string? Visit(FullJobDetails jobDetails, TodayMapping todayMapping)
-		=> Sanitise(DateTime.Today.ToString(_appSettings.DocuStructSettings.DateFormat).Trim());
+		=> Sanitise(DateTime.Today.ToString(_settingsService.AppSettings.DocuStructSettings.DateFormat).Trim());
 
 	/// <inheritdoc/>
 	public string? Visit(FullJobDetails jobDetails, TextWhenNotEmptyMapping textWhenNotEmptyMapping)

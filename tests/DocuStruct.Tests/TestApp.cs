@@ -1,5 +1,6 @@
 using Avalonia;
 using Avalonia.Headless;
+using Avalonia.Platform.Storage;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using SolvoLin.DocuStruct.Core.Helpers;
@@ -39,10 +40,11 @@ public static class TestApp
 	public static T Get<T>() where T : notnull => Container.GetRequiredService<T>();
 
 	/// <summary>
-	/// A container built as App builds it, with the given handler for the program's HTTP calls and
-	/// a messenger of its own.
+	/// A container built as App builds it, with a messenger of its own, the given handler for the
+	/// program's HTTP calls, and no main window: the headless App's storage provider serves files,
+	/// and the test answers the dialogs' messages itself.
 	/// </summary>
-	public static ServiceProvider NewContainer(HttpMessageHandler handler)
+	public static ServiceProvider NewContainer(HttpMessageHandler handler, ILauncher? launcher = null)
 	{
 		var services = new ServiceCollection();
 		services.AddServices();
@@ -51,6 +53,8 @@ public static class TestApp
 		services.AddViewModels();
 		services.AddViews();
 		services.AddSingleton(handler);
+		services.AddSingleton(Get<IStorageProvider>());
+		services.AddSingleton(launcher ?? Get<ILauncher>());
 		var container = services.BuildServiceProvider();
 		// As App's ServiceWarmup does, these are built before anything else.
 		container.GetRequiredService<ILicensingService>();

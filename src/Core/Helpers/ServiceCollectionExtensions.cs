@@ -111,13 +111,15 @@ public static class ServiceCollectionExtensions
 		.AddTransient<OpenXmlWordDocumentProvider>();
 
 	/// <summary>
-	/// Adds view models to the service collection.
+	/// Adds view models to the service collection. The Main page's view model is one instance, so the
+	/// page that the view locator builds shows the one that the root view model switched to, and
+	/// that has received the settings since start-up.
 	/// </summary>
 	public static void AddViewModels(this IServiceCollection services) => services
 		.AddSingleton<IAppRootViewModel, AppRootViewModel>()
 		.AddTransient<IStatusBarViewModel, StatusBarViewModel>()
 		.AddTransient<IWelcomePageViewModel, WelcomePageViewModel>()
-		.AddTransient<IMainPageViewModel, MainPageViewModel>();
+		.AddSingleton<IMainPageViewModel, MainPageViewModel>();
 
 	/// <summary>
 	/// Adds views to the service collection.
