@@ -1,6 +1,4 @@
-using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
-using SolvoLin.DocuStruct.Core.Helpers;
 using SolvoLin.DocuStruct.Core.Settings;
 
 namespace SolvoLin.DocuStruct.Tests;
@@ -10,14 +8,7 @@ public class StartupTests
 	[Fact]
 	public Task EveryRegisteredServiceResolvesFromTheAppContainer() => TestApp.Run(async () =>
 	{
-		var services = new ServiceCollection();
-		services.AddServices();
-		services.AddServiceProviders();
-		services.AddDocumentProviders();
-		services.AddViewModels();
-		services.AddViews();
-
-		foreach (var descriptor in services.Where(d => !d.ServiceType.IsGenericTypeDefinition))
+		foreach (var descriptor in TestApp.AppServices().Where(d => !d.ServiceType.IsGenericTypeDefinition))
 		{
 			object? service = descriptor.IsKeyedService
 				? TestApp.Container.GetRequiredKeyedService(descriptor.ServiceType, descriptor.ServiceKey)

@@ -40,11 +40,9 @@ public static class TestApp
 	public static T Get<T>() where T : notnull => Container.GetRequiredService<T>();
 
 	/// <summary>
-	/// A container built as App builds it, with a messenger of its own, the given handler for the
-	/// program's HTTP calls, and no main window: the headless App's storage provider serves files,
-	/// and the test answers the dialogs' messages itself.
+	/// The services that App registers, in its order.
 	/// </summary>
-	public static ServiceProvider NewContainer(HttpMessageHandler handler, ILauncher? launcher = null)
+	public static ServiceCollection AppServices()
 	{
 		var services = new ServiceCollection();
 		services.AddServices();
@@ -52,6 +50,17 @@ public static class TestApp
 		services.AddDocumentProviders();
 		services.AddViewModels();
 		services.AddViews();
+		return services;
+	}
+
+	/// <summary>
+	/// A container built as App builds it, with a messenger of its own, the given handler for the
+	/// program's HTTP calls, and no main window: the headless App's storage provider serves files,
+	/// and the test answers the dialogs' messages itself.
+	/// </summary>
+	public static ServiceProvider NewContainer(HttpMessageHandler handler, ILauncher? launcher = null)
+	{
+		var services = AppServices();
 		services.AddSingleton(handler);
 		services.AddSingleton(Get<IStorageProvider>());
 		services.AddSingleton(launcher ?? Get<ILauncher>());
