@@ -30,10 +30,10 @@ public partial class TemplateMappingVisitor(ISettingsService settingsService, IH
 	[GeneratedRegex(@"\s*&nbsp;\s*", RegexOptions.IgnoreCase | RegexOptions.Multiline)]
 	private static partial Regex nonBreakSpaceRegex { get; }
 	/// <summary>
-	/// Matches a closing paragraph tag followed by an opening p tag with at least one more
-	/// character before its "&gt;", and turns the boundary into a newline.
+	/// Matches a closing paragraph tag followed by an opening p tag, with or without attributes,
+	/// and turns the boundary into a newline.
 	/// </summary>
-	[GeneratedRegex(@"</p>\s*<p.+?>", RegexOptions.IgnoreCase | RegexOptions.Multiline)]
+	[GeneratedRegex(@"</p>\s*<p[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline)]
 	private static partial Regex newParagraphRegex { get; }
 
 	/// <inheritdoc/>
@@ -81,8 +81,8 @@ public partial class TemplateMappingVisitor(ISettingsService settingsService, IH
 		}
 
 		// Paragraph boundaries are replaced before the non-breaking space pass, and both happen
-		// before the HTML sanitizer sees the text. For example, "A</p> <p class=x>B&nbsp;" becomes
-		// "A\nB\n".
+		// before the HTML sanitizer sees the text. For example, "A</p><p>B</p> <p class=x>C&nbsp;"
+		// becomes "A\nB\nC\n".
 		var cleanedInput = nonBreakSpaceRegex.Replace(input: newParagraphRegex.Replace(input: $"{input}", replacement: "\n"), replacement: "\n");
 		// The result is trimmed after sanitizing, since removed markup can leave surrounding
 		// whitespace. If nothing but whitespace remains, null is returned.

@@ -36,7 +36,7 @@ public class MainPageTests
 
 	private static readonly JobData Jobs = new("Roll HQ", DateTime.UtcNow, [
 		new Client(1, "Acme", "1 Main St", "", "Springfield", "", "", "", "office@acme.test", [
-			new Project(11, "Kitchen", "J-11", "<p>New kitchen</p><p class=\"x\">and&nbsp;pantry</p>", []),
+			new Project(11, "Kitchen", "J-11", "<p>New kitchen</p><p>with island</p><p class=\"x\">and&nbsp;pantry</p>", []),
 			new Project(12, "Deck", "J-12", "", [])]),
 		new Client(2, "Blue Sky", "", "", "", "", "", "", "", [new Project(21, "Beach House", "J-21", "", [])]),
 	]);
@@ -199,7 +199,7 @@ public class MainPageTests
 		{
 			["ClientName"] = "Acme",
 			["JobNumber"] = "J-11",
-			["Description"] = "New kitchen\nand\npantry",
+			["Description"] = "New kitchen\nwith island\nand\npantry",
 			["Address"] = "1 Main St\nSpringfield",
 			["Title"] = "Kitchen for Acme",
 			["Contact"] = "office@acme.test",
