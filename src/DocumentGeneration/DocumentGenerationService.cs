@@ -28,12 +28,21 @@ public class DocumentGenerationService(IFilesystemService filesystemService, IDo
 		// Writing to a temporary file first means the destination is touched only after generation
 		// has finished without throwing.
 		var tempFile = await _filesystemService.GetTempFileAsync(cancellationToken).ConfigureAwait(true);
-		await using (var templateStream = await templateFile.OpenReadAsync().ConfigureAwait(true))
-		await using (var tempFileStream = await tempFile.OpenWriteAsync().ConfigureAwait(true))
+		try
 		{
-			// Both streams are disposed when this block ends, so the temporary file is fully
-			// written and closed before it is moved.
-			await provider.GenerateAsync(templateStream, tempFileStream, substitutions, cancellationToken).ConfigureAwait(false);
+			await using (var templateStream = await templateFile.OpenReadAsync().ConfigureAwait(true))
+			await using (var tempFileStream = await tempFile.OpenWriteAsync().ConfigureAwait(true))
+			{
+				// Both streams are disposed when this block ends, so the temporary file is fully
+				// written and closed before it is moved.
+				await provider.GenerateAsync(templateStream, tempFileStream, substitutions, cancellationToken).ConfigureAwait(false);
+			}
+		}
+		catch
+		{
+			// A partly written temporary file is deleted before the failure is passed on.
+			await tempFile.DeleteAsync().ConfigureAwait(false);
+			throw;
 		}
 		// The move comes last and overwrites nothing until it runs. If the provider throws, the
 		// destination is left unchanged.

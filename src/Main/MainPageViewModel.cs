@@ -365,12 +365,16 @@ public partial class MainPageViewModel
 	private void SetTemplates(ReadOnlyCollection<string> templateFilenames) => Templates = templateFilenames;
 
 	/// <summary>
-	/// ToDictionary throws ArgumentException if two templates share a TemplateFilename.
+	/// ToDictionary throws ArgumentException if two templates share a TemplateFilename. The
+	/// selection's mappings are then worked out again from the new configurations.
 	/// </summary>
 	private void SetTemplateMappings(TemplateMappings mappings)
-		=> _templateMappingConfigurations = mappings.Templates
+	{
+		_templateMappingConfigurations = mappings.Templates
 			.ToDictionary(t => t.TemplateFilename, t => t)
 			.AsReadOnly();
+		ProcessMappingsForSelectedJobAndTemplate();
+	}
 
 	private void SetClientJobs(JobData jobData)
 	{

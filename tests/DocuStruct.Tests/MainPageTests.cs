@@ -210,6 +210,13 @@ public class MainPageTests
 
 		page.SelectedJob = Job(page, "J-21");
 		Assert.Equal(("Blue Sky", "Beach House for Blue Sky", null), (page.GeneratedMappings!["Contact"], page.GeneratedMappings["Title"], page.GeneratedMappings.GetValueOrDefault("HasEmail")));
+
+		string mappingsFile = Path.Combine(TestApp.SettingsPath, "Templates", "mappings.json");
+		File.WriteAllText(mappingsFile, """{ "Templates": [] }""");
+		await container.GetRequiredService<ITemplateManagementService>().LoadTemplateMappingsAsync(CancellationToken.None);
+		File.WriteAllText(mappingsFile, Mappings);
+		Assert.Null(page.GeneratedMappings);
+		Assert.False(page.GenerateDocumentCommand.CanExecute(null));
 	});
 
 	[Fact]

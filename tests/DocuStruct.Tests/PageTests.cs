@@ -1,3 +1,4 @@
+using Avalonia.Controls;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using FluentIcons.Common;
@@ -5,6 +6,7 @@ using Microsoft.Extensions.Logging.Abstractions;
 using SolvoLin.DocuStruct.Application;
 using SolvoLin.DocuStruct.Application.Welcome;
 using SolvoLin.DocuStruct.Core.Common;
+using SolvoLin.DocuStruct.Core.Controls;
 using SolvoLin.DocuStruct.Core.Filesystem;
 using SolvoLin.DocuStruct.Licensing;
 using SolvoLin.DocuStruct.Main;
@@ -58,5 +60,21 @@ public class PageTests
 		messenger.Send(LicenseChanged(license));
 		Assert.Equal((text, icon, denied), (welcome.StatusText, welcome.StatusIcon, welcome.Denied));
 		Assert.StartsWith(hintStart, welcome.HintText);
+	});
+
+	[Fact]
+	public Task ControlsShowStyledValues() => TestApp.Run(() =>
+	{
+		var labelled = new LabelledControl();
+		labelled.SetValue(LabelledControl.TitleProperty, "Job");
+		var button = new IconButton();
+		button.SetValue(IconButton.TextProperty, "Go");
+		button.SetValue(IconButton.IconSymbolProperty, Symbol.Add);
+		button.SetValue(IconButton.IconVariantProperty, IconVariant.Filled);
+		var content = ((StackPanel)button.Content!).Children;
+
+		Assert.Equal("Job", ((Label)labelled.Children[0]).Content);
+		Assert.Equal((Symbol.Add, IconVariant.Filled, "Go"), (((FluentIcons.Avalonia.SymbolIcon)content[0]).Symbol, ((FluentIcons.Avalonia.SymbolIcon)content[0]).IconVariant, ((Label)content[1]).Content));
+		return Task.CompletedTask;
 	});
 }

@@ -1,7 +1,7 @@
 /*
  * A button whose content is a horizontal stack with a Fluent symbol icon followed by a label,
- * built once in the constructor. The three styled properties are copied into the child controls by
- * their property setters, and the button takes on the standard Button theme.
+ * built once in the constructor. The three styled properties are copied into the child controls
+ * whenever they change, and the button takes on the standard Button theme.
  */
 using Avalonia;
 using Avalonia.Controls;
@@ -87,7 +87,11 @@ public class IconButton : Button
 			change.Property == IconVariantProperty ||
 			change.Property == TextProperty)
 		{
-			// Asks for a redraw whenever the icon, variant or text changes.
+			// Copies the value into the child controls, since bindings and styles skip the
+			// setters, then asks for a redraw.
+			_icon.Symbol = IconSymbol;
+			_icon.IconVariant = IconVariant;
+			_label.Content = Text;
 			InvalidateVisual();
 		}
 	}

@@ -44,6 +44,8 @@ public class LabelledControl : Grid
 
 		if (change.Property == TitleProperty)
 		{
+			// Bindings and styles skip the setter, so the label is updated here.
+			_label.Content = Title;
 			InvalidateVisual();
 		}
 	}
