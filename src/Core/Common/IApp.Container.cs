@@ -1,6 +1,6 @@
 /*
- * App-wide access to the dependency-injection service container and an optional app-level
- * cancellation token.
+ * App-wide access to the dependency-injection service container; IApp.cs adds the optional
+ * app-level cancellation token.
  */
 namespace SolvoLin.DocuStruct.Core.Common;
 
