@@ -95,8 +95,8 @@ public class App : Avalonia.Application, IApp
 			return;
 		}
 
-		var contentManager = services.GetRequiredService<IFilesystemService>();
-		contentManager.InitConfigs();
+		var filesystemService = services.GetRequiredService<IFilesystemService>();
+		filesystemService.InitConfigs();
 	}
 
 	/// <summary>

@@ -251,17 +251,16 @@ public partial class FilesystemService : IFilesystemService
 
 		foreach (FileInfo file in sourceDir.GetFiles())
 		{
-			string tempPath = Path.Combine(destinationPath, file.Name);
-			if (!File.Exists(tempPath))
+			string destinationFilePath = Path.Combine(destinationPath, file.Name);
+			if (!File.Exists(destinationFilePath))
 			{
-				file.CopyTo(tempPath, overwrite: false);
+				file.CopyTo(destinationFilePath, overwrite: false);
 			}
 		}
 
 		foreach (DirectoryInfo subdir in sourceDir.GetDirectories())
 		{
-			string tempPath = Path.Combine(destinationPath, subdir.Name);
-			CopyFolder(subdir, tempPath);
+			CopyFolder(subdir, Path.Combine(destinationPath, subdir.Name));
 		}
 	}
 
@@ -283,10 +282,10 @@ public partial class FilesystemService : IFilesystemService
 		string directoryPath = Path.GetDirectoryName(path)!;
 		string filename = Path.GetFileName(path);
 		DirectoryInfo directoryInfo = Directory.CreateDirectory(directoryPath);
-		IStorageFolder? folder = await _storageProvider.TryGetFolderFromPathAsync(directoryInfo.FullName);
-		IStorageFolder? dir = folder ?? throw new DirectoryNotFoundException($"Failed to access directory: {directoryPath}");
+		IStorageFolder folder = await _storageProvider.TryGetFolderFromPathAsync(directoryInfo.FullName)
+			?? throw new DirectoryNotFoundException($"Failed to access directory: {directoryPath}");
 
-		IStorageFile? file = await dir.CreateFileAsync(filename);
+		IStorageFile? file = await folder.CreateFileAsync(filename);
 		return file ?? throw new FileNotFoundException("Failed to create file", filename);
 	}
 
@@ -310,7 +309,6 @@ public partial class FilesystemService : IFilesystemService
 		}
 
 		await using Stream readStream = await file.OpenReadAsync();
-		T? data = await JsonSerializer.DeserializeAsync<T>(readStream, cancellationToken: cancellationToken);
-		return data;
+		return await JsonSerializer.DeserializeAsync<T>(readStream, cancellationToken: cancellationToken);
 	}
 }
