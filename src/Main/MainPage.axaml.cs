@@ -70,8 +70,7 @@ public partial class MainPage : BasePage<IMainPageViewModel>, IMainPage
 		// holds more than one.
 		TextBox? textBox = autocomplete?
 			.GetVisualDescendants()
-			.Where( d => d is TextBox )
-			.Select( d => d as TextBox )
+			.OfType<TextBox>()
 			.SingleOrDefault();
 		if ( textBox != null )
 		{
@@ -93,8 +92,7 @@ public partial class MainPage : BasePage<IMainPageViewModel>, IMainPage
 		// than one.
 		autocomplete
 			.GetVisualDescendants()
-			.Where( d => d is Popup )
-			.Select( d => d as Popup )
+			.OfType<Popup>()
 			.SingleOrDefault()?
 			.Open();
 	}

@@ -53,7 +53,6 @@ public partial class TemplateManagementService : ObservableRecipient, ITemplateM
 		LogLoadingTemplateFiles();
 		try
 		{
-			_ = Templates;
 			// The folder name comes from the static TemplateMappings.Path, and only files matching
 			// the Word document patterns are listed.
 			IEnumerable<string> templateFiles = await filesystemService.ListFilesInAppSettingsFolderAsync(TemplateMappings.Path, cancellationToken, [.. ExtraFilePickerFileTypes.WordDocument.Patterns]);
@@ -78,7 +77,6 @@ public partial class TemplateManagementService : ObservableRecipient, ITemplateM
 		LogLoadingTemplateMappings();
 		try
 		{
-			_ = TemplateMappings;
 			// If reading throws, this assignment never happens, so Default or the last loaded
 			// mappings remain.
 			TemplateMappings = await filesystemService.ReadConfigAsync<TemplateMappings>(cancellationToken);

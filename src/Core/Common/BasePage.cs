@@ -13,5 +13,5 @@ public abstract class BasePage<TViewModel> : UserControl
 		base.DataContext = viewModel;
 	}
 
-	protected new TViewModel DataContext => (TViewModel)(object)base.DataContext!;
+	protected new TViewModel DataContext => (TViewModel)base.DataContext!;
 }

@@ -38,11 +38,9 @@ public class DialogService : IDialogService
 			messageBoxStandardParams.HyperLinkParams = ToHyperLinkParams(link);
 		}
 
-		UserRequestResponse userRequestResponse = ToUserRequestResponse(await MessageBoxManager
+		return ToUserRequestResponse(await MessageBoxManager
 			.GetMessageBoxStandard(messageBoxStandardParams)
 			.ShowWindowDialogAsync(attachToWindow));
-
-		return userRequestResponse;
 	}
 
 	public async Task<UserRequestResponse> OpenErrorDialog(

@@ -14,7 +14,7 @@ public static class ZeroQlExtensions
 	/// <summary>
 	/// Returns the data of the result as a non-nullable IEnumerable.
 	/// </summary>
-	public static IEnumerable<T> DataAsNotNull<T>(this GraphQLResult<T[]> result) => result.Data.Where((x) => x is not null).Select(x => x);
+	public static IEnumerable<T> DataAsNotNull<T>(this GraphQLResult<T[]> result) => result.Data.Where((x) => x is not null);
 
 	/// <summary>
 	/// Validates the response and throws an exception if there are errors or no data.

@@ -86,7 +86,7 @@ public class OpenXmlWordDocumentProvider : IDocumentGenerationProvider
 		string concatenated = string.Concat(textElements.Select(t => t.Text));
 		// Matches are applied from last to first, so editing a later placeholder cannot shift the
 		// text that the precomputed ranges describe for earlier ones.
-		List<Match> matches = [.. RegexHelpers.PlaceholderRegex.Matches(concatenated).Cast<Match>().OrderByDescending(m => m.Index)];
+		List<Match> matches = [.. RegexHelpers.PlaceholderRegex.Matches(concatenated).OrderByDescending(m => m.Index)];
 		if (matches.Count == 0)
 		{
 			return;
