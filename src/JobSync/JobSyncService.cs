@@ -327,7 +327,7 @@ public partial class JobSyncService : ObservableRecipient, IJobSyncService, IRec
 		{
 			// Providers are resolved by key: a provider name of "Example" looks up the keyed
 			// service "ExampleJobSyncProvider".
-			var jsp = _serviceProvider.GetKeyedService<IJobSyncProvider>($"{providerName}JobSyncProvider");
+			var jsp = _serviceProvider.GetKeyedService<IJobSyncProvider>($"{providerName}{JobSyncProvider}");
 			if (jsp is null)
 			{
 				LogFailedSettingUnknownJobSyncProvider(providerName);
