@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Avalonia.Themes.Fluent2 package, which no registry serves here: the theme hands
  * on to Avalonia's served Fluent theme, and UseWaylandWithFallback keeps the platform that
- * UsePlatformDetect chose, as no Wayland backend is served for Avalonia 12.
+ * UsePlatformDetect chose, as the one Avalonia.Wayland served (12.1.1) fails to load beside
+ * Avalonia 12.1.6, which MessageBox.Avalonia 12.1.0 needs.
  */
 using Avalonia.Themes.Fluent;
 
